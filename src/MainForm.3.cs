@@ -343,10 +343,11 @@ namespace Lora_To_4G_win7_debugger
             //发送触发选项
             str1 = "";
             // Builds the command text without sending it. The trigger and length fields are taken
-            // from the UART tab controls.
-            str1 =TRIG[cbtriggeru.SelectedIndex] + ","
-                       + txtLen1Uart.Text + ","
-                       + txtLen2Uart.Text + ","
+            // from the controls of the channel being written.
+            bool uartch = grpFormula == groupBox3;
+            str1 =TRIG[(uartch ? cbtriggeru : cbtrigger1).SelectedIndex] + ","
+                       + (uartch ? txtLen1Uart : txtLen1Lora1).Text + ","
+                       + (uartch ? txtLen2Uart : txtLen2Lora1).Text + ","
                        + (out1.Checked ? "ENABLE" : "DISABLE") + ","
                        + (out2.Checked ? "ENABLE" : "DISABLE");
             str2 = "AT+"+opt+"=" + str1 + "\r\n";

@@ -210,6 +210,7 @@ namespace Lora_To_4G_win7_debugger
             Thread th = new Thread(delegate()
             {
                 loadTimeSendData(whoSend);
+                TimSendErrShow();
             });
             th.Start();
         }
@@ -280,6 +281,7 @@ namespace Lora_To_4G_win7_debugger
             Thread th = new Thread(delegate()
             {
                 saveTimeSendOpt(whoSend);
+                TimSendErrShow();
             });
             th.Start();
         }
@@ -304,6 +306,7 @@ namespace Lora_To_4G_win7_debugger
                 saveTimeSendOpt(whoSend);
                 loadTimeSendOpt(whoSend);
                 loadTimeSendData(whoSend);
+                TimSendErrShow();
             });
             th.Start();
         }
@@ -417,7 +420,7 @@ namespace Lora_To_4G_win7_debugger
                 TimSendadderr += "第" + (rowidx + 1) + "行序号必须在（0-99）之间！\r\n";
                 return false;
             }
-            if (idx < 0 || idx > 255)
+            if (idx < 0 || idx > 99)
             {
                 TimSendadderr += "第" + (rowidx + 1) + "行序号必须在（0-99）之间！\r\n";
                 return false;
@@ -451,6 +454,7 @@ namespace Lora_To_4G_win7_debugger
                         puserdata.dataCmd,
                          whoSend[0, e.RowIndex].Value.ToString(),
                         whoSend[1, e.RowIndex].Value.ToString());
+                    TimSendErrShow();
                 }));
                 th.Start();
             }
@@ -469,9 +473,21 @@ namespace Lora_To_4G_win7_debugger
                             // removed only after the module answers OK.
                             whoSend.Rows.RemoveAt(e.RowIndex);
                         }));
+                    TimSendErrShow();
                 }));
                 th.Start();
             }
+        }
+
+        /// <summary>
+        /// Shows what a polling worker gathered in TimSendadderr, then clears it for the next one.
+        /// </summary>
+        private void TimSendErrShow()
+        {
+            string err = TimSendadderr;
+            TimSendadderr = "";
+            if (err != "")
+                messagebox_show(err);
         }
 
 		#region 串口应答信息回调、模块指令操作函数

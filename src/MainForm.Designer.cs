@@ -23,6 +23,9 @@ namespace Lora_To_4G_win7_debugger
             将当前设备使用参数设为用户默认参数ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             helpDTUNoRspTripItem = new System.Windows.Forms.ToolStripMenuItem();
+            NowATPwdToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            VersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            FileComperToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             transmitBox = new System.Windows.Forms.GroupBox();
             btSearchDev = new System.Windows.Forms.Button();
             combParity = new System.Windows.Forms.ComboBox();
@@ -370,7 +373,7 @@ namespace Lora_To_4G_win7_debugger
             // 
             // 端口设置ToolStripMenuItem
             // 
-            端口设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { LoadAllParasTripItem, LoadParasFromFileTripItem, SaveAllParasAsFileTripItem, SaveAllCheckedAsFileTripItem });
+            端口设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { LoadAllParasTripItem, LoadParasFromFileTripItem, SaveAllParasAsFileTripItem, SaveAllCheckedAsFileTripItem, FileComperToolStripMenuItem });
             端口设置ToolStripMenuItem.Name = "端口设置ToolStripMenuItem";
             端口设置ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             端口设置ToolStripMenuItem.Text = "参数";
@@ -403,6 +406,13 @@ namespace Lora_To_4G_win7_debugger
             SaveAllCheckedAsFileTripItem.Text = "将当前选中参数保存为配置文件";
             SaveAllCheckedAsFileTripItem.Click += SaveAllCheckedAsFileTripItem_Click;
             // 
+            // FileComperToolStripMenuItem
+            // 
+            FileComperToolStripMenuItem.Name = "FileComperToolStripMenuItem";
+            FileComperToolStripMenuItem.Size = new System.Drawing.Size(244, 22);
+            FileComperToolStripMenuItem.Text = "比较两个文件";
+            FileComperToolStripMenuItem.Click += FileComperToolStripMenuItem_Click;
+            // 
             // menuStrip1
             // 
             menuStrip1.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -416,7 +426,7 @@ namespace Lora_To_4G_win7_debugger
             // 
             // 关于ToolStripMenuItem
             // 
-            关于ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { IntoCmdSetStrip, RxBoxHEXShowToolStripMenuItem, 设置HTTPToolStripMenuItem });
+            关于ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { IntoCmdSetStrip, RxBoxHEXShowToolStripMenuItem, 设置HTTPToolStripMenuItem, NowATPwdToolStripMenuItem });
             关于ToolStripMenuItem.Name = "关于ToolStripMenuItem";
             关于ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             关于ToolStripMenuItem.Text = "编辑";
@@ -442,9 +452,16 @@ namespace Lora_To_4G_win7_debugger
             设置HTTPToolStripMenuItem.Text = "设置HTTP请求头";
             设置HTTPToolStripMenuItem.Click += httpreqHeaderSet_click;
             // 
+            // NowATPwdToolStripMenuItem
+            // 
+            NowATPwdToolStripMenuItem.Name = "NowATPwdToolStripMenuItem";
+            NowATPwdToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
+            NowATPwdToolStripMenuItem.Text = "AT指令密码";
+            NowATPwdToolStripMenuItem.Click += NowATPwdToolStripMenuItem_Click;
+            // 
             // 设备ToolStripMenuItem
             // 
-            设备ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { FactoryResetToolStripMenuItem, 恢复用户默认参数ToolStripMenuItem, 将当前设备使用参数设为用户默认参数ToolStripMenuItem });
+            设备ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { FactoryResetToolStripMenuItem, 恢复用户默认参数ToolStripMenuItem, 将当前设备使用参数设为用户默认参数ToolStripMenuItem, VersionToolStripMenuItem });
             设备ToolStripMenuItem.Name = "设备ToolStripMenuItem";
             设备ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             设备ToolStripMenuItem.Text = "设备";
@@ -469,6 +486,13 @@ namespace Lora_To_4G_win7_debugger
             将当前设备使用参数设为用户默认参数ToolStripMenuItem.Size = new System.Drawing.Size(280, 22);
             将当前设备使用参数设为用户默认参数ToolStripMenuItem.Text = "将当前设备使用参数设为用户默认参数";
             将当前设备使用参数设为用户默认参数ToolStripMenuItem.Click += loadAsUserDef_click;
+            // 
+            // VersionToolStripMenuItem
+            // 
+            VersionToolStripMenuItem.Name = "VersionToolStripMenuItem";
+            VersionToolStripMenuItem.Size = new System.Drawing.Size(280, 22);
+            VersionToolStripMenuItem.Text = "查询设备版本";
+            VersionToolStripMenuItem.Click += VersionToolStripMenuItem_Click;
             // 
             // 帮助ToolStripMenuItem
             // 
@@ -3127,7 +3151,7 @@ namespace Lora_To_4G_win7_debugger
             // 
             panel6.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             panel6.AutoScroll = true;
-            panel6.Controls.Add(button17);
+            panel2.Controls.Add(button17);
             panel6.Controls.Add(btLora2OutCmd);
             panel6.Controls.Add(btLora2IntoCmd);
             panel6.Controls.Add(textBox3);
@@ -3191,12 +3215,13 @@ namespace Lora_To_4G_win7_debugger
             // 
             // button17
             // 
-            button17.Location = new System.Drawing.Point(253, 12);
+            button17.Location = new System.Drawing.Point(537, 7);
             button17.Name = "button17";
             button17.Size = new System.Drawing.Size(111, 23);
             button17.TabIndex = 56;
             button17.Text = "LORA恢复出厂设置";
             button17.UseVisualStyleBackColor = true;
+            button17.Click += btLoraFacReset_Click;
             // 
             // btLora2OutCmd
             // 

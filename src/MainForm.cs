@@ -336,6 +336,9 @@ namespace Lora_To_4G_win7_debugger
         private ToolStripMenuItem 设置HTTPToolStripMenuItem;
         private ToolStripMenuItem 恢复用户默认参数ToolStripMenuItem;
         private ToolStripMenuItem 将当前设备使用参数设为用户默认参数ToolStripMenuItem;
+        private ToolStripMenuItem NowATPwdToolStripMenuItem;
+        private ToolStripMenuItem VersionToolStripMenuItem;
+        private ToolStripMenuItem FileComperToolStripMenuItem;
         private Button button5;
         private AT_Cmd.at_cmd_info[] at_info;
         private EventHandler bc;
@@ -605,7 +608,7 @@ namespace Lora_To_4G_win7_debugger
                 // 0x80 keeps that bit and clears the old count before the new one is ORed in. A
                 // count of 0–127 fits without touching bit 7.
                 plora.autoAck &= 0x80;
-                plora.autoAck |= (byte)Convert.ToInt32(txtretransCnt.Text);
+                plora.autoAck |= (byte)Convert.ToInt32(ishexretransCnt.Checked ? strHandle.hexStringToDecString(txtretransCnt.Text) : txtretransCnt.Text);
             }
             catch
             {
