@@ -387,7 +387,6 @@ namespace Lora_To_4G_win7_debugger
                     {
                         th.Abort();
                     }
-                    return (new object());
                 };
             th.Start();//開始检查时间
             stateform.ShowDialog ();

@@ -217,8 +217,9 @@ namespace Lora_To_4G_win7_debugger
             else
             {
             	jsonstrings=str.Substring(pos + regstr.Length);
-            	// The template is the text between the opening quote and the closing "\"\r\n".
-            	update.UpdateText(txtdJsonFmt,jsonstrings.Substring(0,jsonstrings.IndexOf("\"\r\n")));
+            	// The template is the text between the opening quote and the closing "\"\r\n". The
+            	// device's "value=%" is shown as "%", as the set path sends "%" as "value=%".
+            	update.UpdateText(txtdJsonFmt,jsonstrings.Substring(0,jsonstrings.IndexOf("\"\r\n")).Replace("value=%", "%"));
             }
 
             uartTxString(nowATPwd+"AT+" + formunalCmds[idx] + "=?\r\n");

@@ -726,6 +726,31 @@ namespace Lora_To_4G_win7_debugger
             return false;
         }
 
+        private string at_param_Query(string cmd, string atpwd)
+        {
+            // Same lookup as singlePara_set. The claiming box queries that one entry into its
+            // inputs; the reply is returned, null when no entry matches or no box claims it.
+            for (int i = 0; i < at_info.Length; i++)
+            {
+                if (cmd == at_info[i].Name)
+                {
+                    if (g_cmdBoxUT.isCmdInThis(cmd))
+                        return g_cmdBoxUT.para_Inq(at_info[i], atpwd);
+                    else if (g_cmdBoxUART.isCmdInThis(cmd))
+                        return g_cmdBoxUART.para_Inq(at_info[i], atpwd);
+                    else if (g_cmdBoxNETAT.isCmdInThis(cmd))
+                        return g_cmdBoxNETAT.para_Inq(at_info[i], atpwd);
+                    else if (g_cmdBoxETH.isCmdInThis(cmd))
+                        return g_cmdBoxETH.para_Inq(at_info[i], atpwd);
+                    else if (g_cmdBoxMQTT.isCmdInThis(cmd))
+                        return g_cmdBoxMQTT.para_Inq(at_info[i], atpwd);
+                    else if (g_cmdBoxHTTP.isCmdInThis(cmd))
+                        return g_cmdBoxHTTP.para_Inq(at_info[i], atpwd);
+                }
+            }
+            return null;
+        }
+
         private void NowATPwdToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // "123456" is only the text pre-filled in the dialog. nowATPwd takes whatever the
