@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -118,9 +119,17 @@ namespace Lora_To_4G_win7_debugger.Tests
             Walk(S("设置网络通讯协议", "下一步", "TCPUDP"),
                  S("设置socket1TCP/UDP服务器参数", "下一步", "TCPC", "example.org", "5000"),
                  S("设置socket2TCP/UDP服务器参数", "下一步", "DISABLE"),
-                 S("设置socket1modbusRTU/TCP互转", "下一步", "ENABLE"),
-                 S("设置socket1注册包参数", "下一步", "CONN", "414243"),
-                 S("设置socket1心跳包参数", "下一步", "0"),
+                 S("设置socket1modbusRTU/TCP互转", "下一步", "ENABLE"));
+            // A hex box double-clicked and answered 是 turns its text into hex.
+            guide_form reg = Step("设置socket1注册包参数");
+            TextBox hex = app.Controls<TextBox>(reg)[0];
+            app.Ui(() => hex.Text = "ABC");
+            MethodInfo dbl = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            reg.BeginInvoke(new Action(() => dbl.Invoke(hex, new object[] { EventArgs.Empty })));
+            app.Message(DialogResult.Yes);
+            Assert.Equal("414243", app.Ui(() => hex.Text));
+            Answer(reg, "下一步", "CONN");
+            Walk(S("设置socket1心跳包参数", "下一步", "0"),
                  S("设置socket1短连接参数", "下一步", "30"));
             Assert.Contains("向导配置结束", app.Message());
             Assert.Equal("9600,8,1,EVEN,512,5", app.Device.Get("UART"));
