@@ -29,19 +29,14 @@ namespace System.Net.Json
         }
     }
 
-    /// <summary>A JSON object: its members in order, each named by its key.</summary>
-    public class JsonObjectCollection : JsonObject
+    /// <summary>The nodes of an object or an array, in order.</summary>
+    public abstract class JsonCollection : JsonObject
     {
-        private readonly List<JsonObject> items = new List<JsonObject>();
+        protected readonly List<JsonObject> items = new List<JsonObject>();
 
-        public JsonObjectCollection(IEnumerable<JsonObject> members)
+        protected JsonCollection(IEnumerable<JsonObject> nodes)
         {
-            items.AddRange(members);
-        }
-
-        public JsonObject this[string name]
-        {
-            get { return items.Find(item => item.Name == name); }
+            items.AddRange(nodes);
         }
 
         public JsonObject this[int index]
@@ -60,29 +55,24 @@ namespace System.Net.Json
         }
     }
 
-    /// <summary>A JSON array.</summary>
-    public class JsonArrayCollection : JsonObject
+    /// <summary>A JSON object: its members in order, each named by its key.</summary>
+    public class JsonObjectCollection : JsonCollection
     {
-        private readonly List<JsonObject> items = new List<JsonObject>();
-
-        public JsonArrayCollection(IEnumerable<JsonObject> elements)
+        public JsonObjectCollection(IEnumerable<JsonObject> members) : base(members)
         {
-            items.AddRange(elements);
         }
 
-        public JsonObject this[int index]
+        public JsonObject this[string name]
         {
-            get { return items[index]; }
+            get { return items.Find(item => item.Name == name); }
         }
+    }
 
-        public int Count
+    /// <summary>A JSON array.</summary>
+    public class JsonArrayCollection : JsonCollection
+    {
+        public JsonArrayCollection(IEnumerable<JsonObject> elements) : base(elements)
         {
-            get { return items.Count; }
-        }
-
-        public override object GetValue()
-        {
-            return this;
         }
     }
 

@@ -53,12 +53,16 @@ namespace Lora_To_4G_win7_debugger.Tests
         /// <summary>Runs f on the UI thread and returns its result.</summary>
         public T Ui<T>(Func<T> f)
         {
-            return (T)Form.Invoke(f);
+            if (!Form.InvokeRequired)
+                return f();
+            IAsyncResult r = Form.BeginInvoke(f);
+            Assert.True(r.AsyncWaitHandle.WaitOne(30000), "the window's thread did not answer");
+            return (T)Form.EndInvoke(r);
         }
 
         public void Ui(Action a)
         {
-            Form.Invoke(a);
+            Ui(() => { a(); return 0; });
         }
 
         /// <summary>A private field of the main window (its controls, its state).</summary>
@@ -181,7 +185,7 @@ namespace Lora_To_4G_win7_debugger.Tests
                 return box != null;
             }, timeoutMs, "no message box appeared");
             string said = (string)text.GetValue(box);
-            box.Invoke(new Action(() => box.DialogResult = answer));
+            box.BeginInvoke(new Action(() => box.DialogResult = answer));
             // Lets the handler that showed the box go on past it before the next click, as a user's
             // next click comes only after the box has gone.
             Thread.Sleep(300);
