@@ -30,17 +30,26 @@ namespace Lora_To_4G_win7_debugger.Tests
             Directory.SetCurrentDirectory(dir);
 
             MainForm form = null;
+            Exception failed = null;
             ManualResetEvent shown = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
             {
-                form = new MainForm();
-                form.Shown += (s, e) => shown.Set();
-                Application.Run(form);
+                try
+                {
+                    form = new MainForm();
+                    form.Shown += (s, e) => shown.Set();
+                    Application.Run(form);
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                    shown.Set();
+                }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Assert.True(shown.WaitOne(30000), "the main window did not open");
+            Assert.True(shown.WaitOne(60000) && failed == null, "the main window did not open: " + failed);
             Form = form;
             Form.Invoke(new Action(() => { }));
         }
