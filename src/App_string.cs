@@ -12,7 +12,8 @@ namespace Lora_To_4G_win7_debugger
     {
         /// <summary>
         /// Parses hex text into bytes. Upper and lower case digits are accepted. Text that is not
-        /// hex, or leaves half a byte, throws FormatException; "" gives an empty array.
+        /// hex, or leaves half a byte, gives an empty array, as "" does: the LoRa panel reads its
+        /// key and split bytes with no try, and a key of the wrong length gets its own message.
         /// </summary>
         public byte[] HexStringToBytes(string text, bool spaced)
         {
@@ -22,14 +23,14 @@ namespace Lora_To_4G_win7_debugger
             }
             if (text.Length % 2 != 0)
             {
-                throw new FormatException("hex text has half a byte: " + text);
+                return new byte[0];
             }
             byte[] bytes = new byte[text.Length / 2];
             for (int i = 0; i < bytes.Length; i++)
             {
                 if (!IsHexDigit(text[i * 2]) || !IsHexDigit(text[i * 2 + 1]))
                 {
-                    throw new FormatException("not hex: " + text);
+                    return new byte[0];
                 }
                 bytes[i] = Convert.ToByte(text.Substring(i * 2, 2), 16);
             }
@@ -56,16 +57,16 @@ namespace Lora_To_4G_win7_debugger
 
         /// <summary>
         /// True when the text is whole bytes of hex in the given form: pairs of hex digits, and
-        /// when spaced exactly one space between pairs. "" holds no bytes and passes.
+        /// when spaced exactly one space between pairs. "" holds no bytes and fails.
         /// </summary>
         public bool DetectHex(string text, bool spaced)
         {
+            if (text.Length == 0)
+            {
+                return false;
+            }
             if (spaced)
             {
-                if (text.Length == 0)
-                {
-                    return true;
-                }
                 // Pairs and spaces alternate: "A1 B2" is 5 characters, every third one a space.
                 if (text.Length % 3 != 2)
                 {
@@ -165,11 +166,13 @@ namespace Lora_To_4G_win7_debugger
         }
 
         /// <summary>
-        /// Copies length bytes from src[srcIndex] to dst[dstIndex].
+        /// Copies length bytes from src[srcIndex] to dst[dstIndex], or as many as both hold: a
+        /// LoRa key refused for its length (not 16 bytes) still goes into the session file.
         /// </summary>
         public void bytesCopy(byte[] dst, int dstIndex, byte[] src, int srcIndex, int length)
         {
-            Array.Copy(src, srcIndex, dst, dstIndex, length);
+            length = Math.Min(length, Math.Min(src.Length - srcIndex, dst.Length - dstIndex));
+            Array.Copy(src, srcIndex, dst, dstIndex, Math.Max(length, 0));
         }
 
         /// <summary>

@@ -883,7 +883,8 @@ namespace Lora_To_4G_win7_debugger
             else
             {
                 // The value returned by uartTxString is what gets added to the sent-byte count.
-                manSendCnt += this.uartTxString(manSendBox.Text);
+                // A line break typed under Mono is LF alone; it goes out as CR LF, as on Windows.
+                manSendCnt += this.uartTxString(manSendBox.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
                 labelManSendCnt.Text = "发送字节数：" + manSendCnt;
             }
         }
@@ -954,7 +955,7 @@ namespace Lora_To_4G_win7_debugger
             }
             else
             {
-                manSendCnt += this.uartTxString(manSendBox.Text);
+                manSendCnt += this.uartTxString(manSendBox.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
                 update.UpdateText(labelManSendCnt, "发送字节数：" + manSendCnt);
             }
         }

@@ -174,6 +174,9 @@ namespace Lora_To_4G_win7_debugger
                 // the rows are filled through Invoke.
                 whoSend.Invoke(new exe_cb(delegate()
                 {
+                    // Under Mono a cell left open for editing (EditOnEnter) neither shows the
+                    // value set under it nor lets the next click through.
+                    whoSend.EndEdit();
                     for (int i = 0; i < list.Count; i++)
                     {
                         // The grid is kept at one more row than there are entries. The last row is
@@ -503,7 +506,8 @@ namespace Lora_To_4G_win7_debugger
             }
             else
             {
-                update.AppendText(txtRxLog, strHandle.BytesToHexString(rcvBytes, cnt, true));
+                // A space after each chunk keeps it apart from the next one.
+                update.AppendText(txtRxLog, strHandle.BytesToHexString(rcvBytes, cnt, true) + " ");
             }
         }
         private void uartTxBytes(byte[] tBytes, int cnt)

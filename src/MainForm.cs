@@ -591,8 +591,8 @@ namespace Lora_To_4G_win7_debugger
 
             // sptlen records the real number of split bytes before padding. spt is then filled
             // with "00" pairs up to five bytes, so "0D0A" gives sptlen 2 and spt 0D 0A 00 00 00.
-            // Input longer than five bytes is kept at full length. This block has no try, so a
-            // parse exception leaves freshOver false and reaches the getter's caller.
+            // Input longer than five bytes is kept at full length. Text that is not whole hex
+            // bytes gives no split bytes.
             plora.spt = strHandle.HexStringToBytes(txtspltdata.Text,false);
             plora.sptlen = (byte)plora.spt.Length;
             string text = "";

@@ -52,6 +52,14 @@ namespace Lora_To_4G_win7_debugger
 
             btOpen.Text = "打开串口";
             btOpen.Click += new EventHandler(btOpen_Click);
+            // Mono's Environment.Exit waits for every thread to stop, and one that is reading the
+            // port never does: the reader leaves first.
+            AppDomain.CurrentDomain.ProcessExit += delegate
+            {
+                rcvRun = false;
+                if (rcvThread != null)
+                    rcvThread.Join(500);
+            };
         }
 
         private void btOpen_Click(object sender, EventArgs e)

@@ -726,9 +726,11 @@ namespace Lora_To_4G_win7_debugger
                         {
                             // "str1" is sent as its byte count under Encoding.Default (the system
                             // ANSI code page), then CRLF, then the text with one trailing CRLF
-                            // removed. For "ab" the parameter is "2\r\nab".
-                            int utf8strlen = System.Text.Encoding.Default.GetBytes(pvalue[i].Text).Length;
-                            string dealstr = pvalue[i].Text.EndsWith("\r\n") ? pvalue[i].Text.Substring(0, pvalue[i].Text.Length - 2) : pvalue[i].Text; ;
+                            // removed. For "ab" the parameter is "2\r\nab". A line break typed under
+                            // Mono is LF alone; it goes out as CR LF, as on Windows.
+                            string typed = pvalue[i].Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
+                            int utf8strlen = System.Text.Encoding.Default.GetBytes(typed).Length;
+                            string dealstr = typed.EndsWith("\r\n") ? typed.Substring(0, typed.Length - 2) : typed; ;
                             parastr = parastr + utf8strlen + "\r\n" + dealstr;
                         }
                         else

@@ -72,7 +72,8 @@ namespace Lora_To_4G_win7_debugger
         /// </summary>
         private void setButton_Click(object sender, EventArgs e)
         {
-            string text = headerBox.Text;
+            // A line break typed under Mono is LF alone; it goes out as CR LF, as on Windows.
+            string text = headerBox.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
             int len = Encoding.Default.GetBytes(text).Length;
             string dealstr = text.EndsWith("\r\n") ? text.Substring(0, text.Length - 2) : text;
             Thread th = new Thread(delegate()

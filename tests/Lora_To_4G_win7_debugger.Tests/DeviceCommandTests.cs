@@ -36,6 +36,9 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.SetText("textBox1", "01G2");
             app.Click("button6");
             Assert.Equal("代码格式错误！\r\n升级代码为十六进制字符串，每两个十六进制代表一个字节！", app.Message());
+            app.SetText("textBox1", "");
+            app.Click("button6");
+            Assert.Equal("代码格式错误！\r\n升级代码为十六进制字符串，每两个十六进制代表一个字节！", app.Message());
             app.SetText("textBox1", "0102AB");
             app.Click("button1");
             app.Click("button6");

@@ -32,6 +32,9 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.False(s.DetectHex("3C 2D  3E", true));
             Assert.False(s.DetectHex("XYZ1", false));
             Assert.False(s.DetectHex("01G2"));
+            Assert.False(s.DetectHex("", false));
+            Assert.False(s.DetectHex("", true));
+            Assert.Empty(s.HexStringToBytes("0G", false));
             Assert.Equal("500", s.hexStringToDecString("1F4"));
             Assert.Equal("1F4", s.decStringToHexString("500"));
             Assert.Equal("05", s.decStringToHexString("5"));
@@ -86,7 +89,8 @@ namespace Lora_To_4G_win7_debugger.Tests
                 app.Press(form, "读取");
                 App.Until(() => app.Ui(() => header.Text) == "Host: a.example", 5000, "header read");
 
-                app.Ui(() => header.Text = "Host: b.example\r\nX-Id: 7");
+                // Typed under Mono, the line break is LF alone; it goes out as CR LF.
+                app.Ui(() => header.Text = "Host: b.example\nX-Id: 7");
                 app.Press(form, "设置");
                 Assert.Equal("设置成功！", app.Message());
                 Assert.Equal("\"Host: b.example\r\nX-Id: 7\"", app.Device.Get("HTTPHEAD"));

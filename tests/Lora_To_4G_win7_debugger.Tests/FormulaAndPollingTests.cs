@@ -101,6 +101,8 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.Ui(() => { if (grid.Rows.Count > 1) grid[1, 0].Value = "x"; });
             app.Click("btInqTimSdUart");
             App.Until(() => app.Ui(() => grid.Rows.Count >= 2 && "010300000002C40B".Equals(grid[1, 0].Value)), 8000, "entries shown");
+            // A cell left open for editing under Mono shows its editor, not the index set under it.
+            Assert.False(app.Ui(() => grid.IsCurrentCellInEditMode));
             int rows = app.Ui(() => grid.Rows.Count);
 
             app.Click("btAddOne");
@@ -127,7 +129,7 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.Equal("第" + (row + 1) + "行序号必须在（0-99）之间！\r\n", app.Message());
             CellClick(grid, 3, row);
             Assert.Equal("第" + (row + 1) + "行序号必须在（0-99）之间！\r\n", app.Message());
-            app.Ui(() => grid[1, row].Value = "XYZ");
+            app.Ui(() => grid[1, row].Value = "");
             app.Ui(() => grid[0, row].Value = "8");
             CellClick(grid, 2, row);
             Assert.Equal("第" + (row + 1) + "行,编号 8 的HEX数据格式错误！\r\n", app.Message());

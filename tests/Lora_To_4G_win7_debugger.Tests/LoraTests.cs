@@ -71,10 +71,17 @@ namespace Lora_To_4G_win7_debugger.Tests
             OpenLoraTab();
             app.Device.Store("LORA1PARA", Seed);
             ReadFromDevice();
-            app.SetText("txtAes", "0011");
+            app.SetText("txtAes", "0011223");
+            app.Click("btSetParas");
+            Assert.Equal("aes密钥长度必须为16个字节，每两个hex字符代表一个字节！", app.Message());
+            app.SetText("txtAes", "0011223344");
             app.Click("btSetParas");
             Assert.Equal("aes密钥长度必须为16个字节，每两个hex字符代表一个字节！", app.Message());
             Assert.Equal(Seed, app.Device.Get("LORA1PARA"));
+            // Closing writes the refused key into the session file all the same.
+            object lora = app.Get<object>("lora");
+            string line = (string)lora.GetType().GetMethod("saveParaAsFile").Invoke(lora, new object[] { 0, app.Get<object>("plora") });
+            Assert.StartsWith("AT+LORA1PARA=" + Seed.Substring(0, 8 * 2) + "0011223344" + new string('0', 22), line);
         }
 
         [Fact]

@@ -25,7 +25,8 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.Click("button1");
             app.Check("sendHexChkBox", false);
 
-            app.SetText("manSendBox", "AT+UTVER=?\r\n");
+            // A line break typed under Mono is LF alone; the device takes a line only at CR.
+            app.SetText("manSendBox", "AT+UTVER=?\n");
             app.Click("btManSend");
             App.Until(() => app.Text("txtRxLog").Contains("+UTVER:\"A100-CL(02A)\""), 5000, "reply logged");
             Assert.Contains("AT+UTVER=?", app.Text("txtTxLog"));
@@ -38,6 +39,9 @@ namespace Lora_To_4G_win7_debugger.Tests
             App.Until(() => app.Text("txtRxLog") == "" && app.Text("labelRcvCnt") == "接收字节数：0", 3000, "receive log cleared");
             app.Click("btManSend");
             App.Until(() => app.Text("txtRxLog").Contains("0D 0A 4F 4B 0D 0A"), 5000, "hex reply");
+            app.Click("btManSend");
+            App.Until(() => app.Text("txtRxLog").Split(new[] { "4F 4B 0D 0A" }, System.StringSplitOptions.None).Length == 3, 5000, "second hex reply");
+            Assert.Matches("^([0-9A-F]{2} )+$", app.Text("txtRxLog"));
             app.Click("RxBoxHEXShowToolStripMenuItem");
 
             app.Click("button4");
@@ -84,11 +88,13 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.Equal("请输入十进制数数", app.Message());
             App.Until(() => !app.Ui(() => timed.Checked), 3000, "box unticked");
 
-            app.SetText("manSendBox", "AT\r\n");
+            app.SetText("manSendBox", "AT\n");
+            app.Click("button1");
             app.Click("button2");
             app.SetText("mainSendTimeBox", "200");
             app.Check("checkBox1", true);
             App.Until(() => app.Text("labelManSendCnt") == "发送字节数：12", 5000, "three timed sends");
+            App.Until(() => app.Text("txtRxLog").Contains("OK"), 3000, "device answered a timed send");
             app.Check("checkBox1", false);
             System.Threading.Thread.Sleep(600);
             string sent = app.Text("labelManSendCnt");

@@ -173,7 +173,7 @@ namespace Lora_To_4G_win7_debugger.Tests
                  S("设置HTTP 配置选项", "下一步", "TRUE", "20"),
                  S("设置HTTP url地址", "下一步", "http://example.org"),
                  S("设置HTTP 请求路径", "下一步", "/api?x=1"),
-                 S("设置HTTP请求头", "完成", "Content-Type: text/plain\r\nX-A: 1"));
+                 S("设置HTTP请求头", "完成", "Content-Type: text/plain\nX-A: 1"));
             Assert.Contains("向导配置结束", app.Message());
             Assert.Equal("POST", app.Device.Get("HTTPMETHOD"));
             Assert.Equal("\"/api?x=1\"", app.Device.Get("HTTPPATH"));
