@@ -180,7 +180,7 @@ namespace Lora_To_4G_win7_debugger
         /// </summary>
         public void bytesCopy(byte[] dst, byte[] src, int srcIndex, int length)
         {
-            Array.Copy(src, srcIndex, dst, 0, length);
+            bytesCopy(dst, 0, src, srcIndex, length);
         }
 
         private static bool IsHexDigit(char c)

@@ -54,21 +54,24 @@ namespace Lora_To_4G_win7_debugger
             btOpen.Click += new EventHandler(btOpen_Click);
             // Mono's Environment.Exit waits for every thread to stop, and one that is reading the
             // port never does: the reader leaves first.
-            AppDomain.CurrentDomain.ProcessExit += delegate
-            {
-                rcvRun = false;
-                if (rcvThread != null)
-                    rcvThread.Join(500);
-            };
+            AppDomain.CurrentDomain.ProcessExit += delegate { stopReader(); };
+        }
+
+        /// <summary>
+        /// The reader leaves within one read timeout.
+        /// </summary>
+        private void stopReader()
+        {
+            rcvRun = false;
+            if (rcvThread != null)
+                rcvThread.Join(500);
         }
 
         private void btOpen_Click(object sender, EventArgs e)
         {
             if (port.IsOpen)
             {
-                // The reader leaves within one read timeout.
-                rcvRun = false;
-                rcvThread.Join(500);
+                stopReader();
                 port.Close();
                 btOpen.Text = "打开串口";
                 return;
