@@ -356,7 +356,9 @@ namespace Lora_To_4G_win7_debugger
                 foreach (string cmd in at_info)
                 {
                     string temp = at_param_Query(cmd, nowATPwd);
-                    freshOver = false;
+                    // The query waits for its reply itself; an answered one counts as done.
+                    freshOver = !string.IsNullOrEmpty(temp);
+                    err = "";
                     Thread th2 = new Thread(() => {     //检查是否超时
                         for (int i = 0; i < 1000; i++)
                         {
@@ -507,7 +509,7 @@ namespace Lora_To_4G_win7_debugger
 
             if (atcmd.IndexOf("AT+UARTDJSONOPT=") >= 0)
             {
-                str_temp = atcmd.Substring(atcmd.IndexOf("AT+UARTDTJSONOPT=") + "AT+UARTDTJSONOPT=".Length);
+                str_temp = atcmd.Substring(atcmd.IndexOf("AT+UARTDJSONOPT=") + "AT+UARTDJSONOPT=".Length);
 
                 string xxx = str_temp.Substring(0, str_temp.IndexOf(","));
 
@@ -989,7 +991,7 @@ namespace Lora_To_4G_win7_debugger
             {
                 uartTxString("AT+UTCFGSV2\r\n");
                 string rsp = uartRxLine(new string[] { "OK", "ERROR" }, 5000);
-                if (rsp == null || rsp.IndexOf("OK") <= 0)
+                if (rsp == null || rsp.IndexOf("OK") < 0)
                 {
                     MessageBox.Show("设备无响应，请先确保设备处于AT指令模式，且需要设备打开远程配置升级检测开关。");
                 }
@@ -1008,7 +1010,7 @@ namespace Lora_To_4G_win7_debugger
             {
                 uartTxString("AT+UTCFGSV1\r\n");
                 string rsp = uartRxLine(new string[] { "OK", "ERROR" }, 5000);
-                if (rsp == null || rsp.IndexOf("OK") <= 0)
+                if (rsp == null || rsp.IndexOf("OK") < 0)
                 {
                     MessageBox.Show("设备无响应，请先确保设备处于AT指令模式，且需要设备打开远程配置升级检测开关。");
                 }

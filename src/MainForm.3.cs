@@ -147,7 +147,9 @@ namespace Lora_To_4G_win7_debugger
                 filename2 = dialog1.FileName;
 
             }
-
+            // A cancelled dialog leaves its name empty, and nothing is compared.
+            if (filename1 == "" || filename2 == "")
+                return;
 
             FileStream fsRead = new FileStream(filename1, FileMode.Open);
             Byte[] bufRead = new Byte[fsRead.Length];
@@ -344,9 +346,11 @@ namespace Lora_To_4G_win7_debugger
             //发送触发选项
             str1 = "";
             // Builds the command text without sending it. The trigger and length fields are taken
-            // from the controls of the channel being written.
+            // from the controls of the channel being written. No trigger chosen leaves its field
+            // empty, and loading that line keeps the box as it is.
             bool uartch = grpFormula == groupBox3;
-            str1 =TRIG[(uartch ? cbtriggeru : cbtrigger1).SelectedIndex] + ","
+            int sel = (uartch ? cbtriggeru : cbtrigger1).SelectedIndex;
+            str1 =(sel < 0 ? "" : TRIG[sel]) + ","
                        + (uartch ? txtLen1Uart : txtLen1Lora1).Text + ","
                        + (uartch ? txtLen2Uart : txtLen2Lora1).Text + ","
                        + (out1.Checked ? "ENABLE" : "DISABLE") + ","
@@ -415,13 +419,19 @@ namespace Lora_To_4G_win7_debugger
             //发送触发选项
             str1 = "";
             // The field order matches what the query path parses: trigger, len1, len2, out1, out2.
-            str1 = TRIG[trigger] + ","
-                       + len1 + ","
-                       + len2 + ","
-                       + (out1 ? "ENABLE" : "DISABLE") + ","
-                       + (out2 ? "ENABLE" : "DISABLE");
-            uartTxString(nowATPwd+"AT+" + optCmds[idx] + "=" + str1 + "\r\n");
-            str2 = uartRxLine(new string[] { "OK", "ERROR" }, 1000);
+            // With no trigger chosen (-1, as a query of an unknown one leaves it) nothing is sent
+            // and the options count as failed.
+            str2 = "";
+            if (trigger >= 0)
+            {
+                str1 = TRIG[trigger] + ","
+                           + len1 + ","
+                           + len2 + ","
+                           + (out1 ? "ENABLE" : "DISABLE") + ","
+                           + (out2 ? "ENABLE" : "DISABLE");
+                uartTxString(nowATPwd+"AT+" + optCmds[idx] + "=" + str1 + "\r\n");
+                str2 = uartRxLine(new string[] { "OK", "ERROR" }, 1000);
+            }
             if(str2.IndexOf("OK")>=0)
             {
             }

@@ -255,8 +255,8 @@ namespace Lora_To_4G_win7_debugger
             TimSendadding.WaitOne();
             uartTxString(MainForm.nowATPwd + "AT+" + ((TimeSendUserData)whoSend.Tag).optCmd + "=" + enStr + "," + rstStr + "," + dtStr + "\r\n");
             string str = uartRxLine(new string[] { "OK", "ERROR" }, 2000);
-            // Only a reply containing ERROR is logged as a failure.
-            if (str.IndexOf("ERROR") >= 0)
+            // A reply without OK, an unanswered one included, is logged as a failure.
+            if (str.IndexOf("OK") < 0)
             {
                 TimSendadderr += ((TimeSendUserData)whoSend.Tag).optCmd + " 设置失败！\r\n";
             }
@@ -403,9 +403,11 @@ namespace Lora_To_4G_win7_debugger
                 TimSendadderr += "第" + (rowidx + 1) + "行,编号 " + index + " 的HEX数据格式错误！\r\n";
                 return;
             }
+            TimSendadding.WaitOne();
             uartTxString(MainForm.nowATPwd + "AT+" + sw + "=" + idx + "," + data + "\r\n");
             string str = uartRxLine(new string[] { "OK", "ERROR" }, 2000);
-            if (str.IndexOf("ERROR") >= 0)
+            TimSendadding.Set();
+            if (str.IndexOf("OK") < 0)
             {
                 TimSendadderr += "轮询数据添加失败！\r\n";
                 return;
@@ -429,8 +431,10 @@ namespace Lora_To_4G_win7_debugger
                 return false;
             }
             // The trailing comma with empty data is the delete form of the same data command.
+            TimSendadding.WaitOne();
             uartTxString(MainForm.nowATPwd + "AT+" + sw + "=" + idx + ",\r\n");
             string str = uartRxLine(new string[] { "OK", "ERROR" }, 2000);
+            TimSendadding.Set();
             if (str.IndexOf("OK") >= 0)
             {
                 return true;
@@ -463,6 +467,7 @@ namespace Lora_To_4G_win7_debugger
             }
             if (e.ColumnIndex == 3 && whoSend[0, e.RowIndex].Value != null)
             {
+                DataGridViewRow row = whoSend.Rows[e.RowIndex];
                 Thread th = new Thread(new ThreadStart(delegate()
                 {
                     //删，除掉
@@ -472,9 +477,9 @@ namespace Lora_To_4G_win7_debugger
                     if (sucstr)
                         whoSend.Invoke(new MethodInvoker(delegate()
                         {
-                            // The row index is the one captured at click time, and the row is
-                            // removed only after the module answers OK.
-                            whoSend.Rows.RemoveAt(e.RowIndex);
+                            // The row is the one clicked, wherever earlier deletes have moved
+                            // it, and it is removed only after the module answers OK.
+                            whoSend.Rows.Remove(row);
                         }));
                     TimSendErrShow();
                 }));

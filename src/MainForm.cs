@@ -661,7 +661,7 @@ namespace Lora_To_4G_win7_debugger
                 // Command mode is left whether or not the device replied. The check uses the reply
                 // to the three-byte command, and the last read consumes the reply to OUT.
                 this.uartTxString("AT+LORACMD=OUT\r\n");
-                if ((retStr == null) || (retStr.IndexOf("OK") <= 0))
+                if ((retStr == null) || (retStr.IndexOf("OK") < 0))
                 {
                     MessageBox.Show("LORA设备无响应，请先确保设备处于AT指令模式。");
                 }
@@ -768,7 +768,7 @@ namespace Lora_To_4G_win7_debugger
                 // in the reply.
                 this.uartTxString("AT+UTCFGSV\r\n");
                 string retStr = this.uartRxLine(new string[] { "OK", "ERROR" }, 5000);
-                if ((retStr == null) || (retStr.IndexOf("OK") <= 0))
+                if ((retStr == null) || (retStr.IndexOf("OK") < 0))
                 {
                     MessageBox.Show("设备无响应，请先确保设备处于AT指令模式，且需要设备打开远程配置升级检测开关。");
                 }

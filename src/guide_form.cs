@@ -461,14 +461,17 @@ namespace Lora_To_4G_win7_debugger
                 {
                     txcmd(MainForm.nowATPwd + "AT+" + cmdname + "=?\r\n"); ;
                     rcvcmd = this.rxcmd(new string[] { "ERROR", "OK\r\n" }, 2000);
-                    if (rcvcmd.IndexOf("OK") >= 0)
+                    // Without OK (an ERROR or no reply) there are no fields to show, as with no
+                    // reply to the version query.
+                    ymax = 3;
+                    if (rcvcmd != null && rcvcmd.IndexOf("OK") >= 0)
                     {
                         // Keeps only what follows the echoed prefix. For cmdname "UART" and reply
                         // "+UART:115200,8\r\nOK\r\n" this leaves "115200,8\r\nOK\r\n", which the
                         // field loop below consumes from the left.
                         rcvcmd = rcvcmd.Substring(rcvcmd.IndexOf("+" + cmdname + ":") + ("+" + cmdname + ":").Length);
+                        ymax = 0;
                     }
-                    ymax = 0;
                     update.FormClose(stateform);
                 }
             });

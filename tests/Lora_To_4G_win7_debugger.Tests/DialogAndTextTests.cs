@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Lora_To_4G_win7_debugger.Tests
 {
-    /// <summary>Hex and text conversions, the help window and the HTTP request header (issue 5).</summary>
+    /// <summary>Hex and text conversions, the help window, the file comparer and the HTTP request header (issue 5).</summary>
     [Collection("app")]
     public class DialogAndTextTests
     {
@@ -74,6 +74,28 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.Contains("进入配置模式", text);
             Assert.Contains("AT指令密码", text);
             app.PressAndWait(help, "关闭");
+        }
+
+        [Fact]
+        public void FileComparerCancelledPicksCompareNothing()
+        {
+            ToolStripMenuItem item = app.Get<ToolStripMenuItem>("FileComperToolStripMenuItem");
+            IAsyncResult click = app.Form.BeginInvoke(new Action(() => item.PerformClick()));
+            for (int i = 0; i < 2; i++)
+            {
+                Form pick = null;
+                App.Until(() => (pick = app.Ui(() =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Visible && f.Text == "Open") return f;
+                    return null;
+                })) != null, 10000, "file dialog " + (i + 1));
+                app.Press(pick, "Cancel");
+                System.Threading.Thread.Sleep(1000);
+            }
+            // What the menu handler threw, if anything, comes out here.
+            app.Form.EndInvoke(click);
+            app.NoMessage();
         }
 
         [Fact]

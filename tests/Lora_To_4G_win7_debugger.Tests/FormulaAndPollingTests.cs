@@ -39,6 +39,16 @@ namespace Lora_To_4G_win7_debugger.Tests
             App.Until(() => app.Device.Get("LORA1DJSONOPT") == "TRIG_MB03,4,0,DISABLE,ENABLE", 8000, "options written");
             Assert.Contains("2,\"D7+D8\"", app.Device.Get("UARTFORMULA"));
             Assert.Equal("\"{\"temperature\":value=%1,\"humidity\":value=%2}\"", app.Device.Get("UARTDJSONFMT"));
+
+            // A trigger the panel does not know leaves no choice; writing then sends no options.
+            string options = app.Device.Get("UARTDJSONOPT");
+            app.Device.Store("UARTDJSONOPT", "TRIG_X,9,9,DISABLE,ENABLE");
+            app.Click("btSearchParas");
+            App.Until(() => app.Ui(() => app.Get<ComboBox>("cbtriggeru").SelectedIndex) == -1, 8000, "no trigger chosen");
+            app.Click("btSetParas");
+            Assert.Equal("数据转Json功能的触发选项设置失败！\r\n", app.Message());
+            Assert.Equal("TRIG_X,9,9,DISABLE,ENABLE", app.Device.Get("UARTDJSONOPT"));
+            app.Device.Store("UARTDJSONOPT", options);
         }
 
         [Fact]
@@ -58,6 +68,12 @@ namespace Lora_To_4G_win7_debugger.Tests
                 app.Get<TextBox>("txtLora1DtJsonFmt"), app.Get<GroupBox>("groupBox1"), "txtLora1Formula",
                 app.Get<CheckBox>("cklorafmtuarten"), app.Get<CheckBox>("cklorafmtneten") }));
             Assert.Contains("AT+LORA1DJSONOPT=TRIG_MB03,3,5,", lines);
+
+            app.Ui(() => app.Get<ComboBox>("cbtrigger1").SelectedIndex = -1);
+            lines = app.Ui(() => (string)get.Invoke(app.Form, new object[] { "LORA1DJSONFMT", "LORA1FORMULA", "LORA1DJSONOPT",
+                app.Get<TextBox>("txtLora1DtJsonFmt"), app.Get<GroupBox>("groupBox1"), "txtLora1Formula",
+                app.Get<CheckBox>("cklorafmtuarten"), app.Get<CheckBox>("cklorafmtneten") }));
+            Assert.Contains("AT+LORA1DJSONOPT=,3,5,", lines);
         }
 
         [Fact]
@@ -116,6 +132,25 @@ namespace Lora_To_4G_win7_debugger.Tests
             CellClick(grid, 3, row);
             App.Until(() => !app.Device.Get("UARTTMDT").Contains("7,AABB"), 5000, "entry deleted");
             App.Until(() => app.Ui(() => grid.Rows.Count) == rows, 3000, "row removed");
+
+            // Two deletes clicked before the device has answered the first.
+            app.Click("btAddOne");
+            app.Click("btAddOne");
+            App.Until(() => app.Ui(() => grid.Rows.Count) == rows + 2, 3000, "rows added");
+            app.Ui(() => { grid[0, row].Value = "7"; grid[1, row].Value = "AA"; grid[0, row + 1].Value = "8"; grid[1, row + 1].Value = "BB"; });
+            CellClick(grid, 2, row);
+            App.Until(() => app.Device.Get("UARTTMDT").Contains("7,AA"), 5000, "entry 7 written");
+            CellClick(grid, 2, row + 1);
+            App.Until(() => app.Device.Get("UARTTMDT").Contains("8,BB"), 5000, "entry 8 written");
+            MethodInfo click = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            app.Ui(() =>
+            {
+                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, row) });
+                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, row + 1) });
+            });
+            App.Until(() => !app.Device.Get("UARTTMDT").Contains("7,AA") && !app.Device.Get("UARTTMDT").Contains("8,BB"), 5000, "both entries deleted");
+            App.Until(() => app.Ui(() => grid.Rows.Count) == rows, 3000, "both rows removed");
+            app.NoMessage();
         }
 
         [Fact]
@@ -154,6 +189,17 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.Equal("UARTTMSENDOPT 设置成功！\r\n", app.Message());
             Assert.Equal("DISABLE,900,7000", app.Device.Get("UARTTMSENDOPT"));
             Assert.Equal("7000", app.Text("txtSendTimeUart"));
+
+            app.RunMode();
+            try
+            {
+                app.Click("btSaveTimSdUart");
+                Assert.Equal("UARTTMSENDOPT 设置失败！\r\n", app.Message());
+            }
+            finally
+            {
+                app.ConfigMode();
+            }
         }
     }
 }

@@ -194,7 +194,7 @@ namespace Lora_To_4G_win7_debugger.Tests
         }
 
         [Fact]
-        public void AnotherVersionOrNoAnswerStopsTheWizard()
+        public void AnotherVersionNoAnswerOrARefusedStepQueryStopsTheWizard()
         {
             string keep = MainForm.deviceVersion;
             MainForm.deviceVersion = "B200-XX(09Z)";
@@ -216,6 +216,19 @@ namespace Lora_To_4G_win7_debugger.Tests
             finally
             {
                 app.ConfigMode();
+            }
+
+            // A step whose query the device refuses shows no fields.
+            string dir = app.Device.Get("UTDATDIREN");
+            app.Device.Store("UTDATDIREN", null);
+            try
+            {
+                app.Click("btGuide");
+                Assert.Equal("设备无响应！", app.Message());
+            }
+            finally
+            {
+                app.Device.Store("UTDATDIREN", dir);
             }
             System.Threading.Thread.Sleep(500);
             Assert.False(WizardOpen());
