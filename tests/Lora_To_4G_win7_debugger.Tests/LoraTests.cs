@@ -51,6 +51,13 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.Click("btSetParas");
             string expected = Seed.Substring(0, 0x2C * 2) + "2A" + Seed.Substring(0x2D * 2);
             App.Until(() => app.Device.Get("LORA1PARA") == expected, 8000, "block written");
+
+            // A ticked hex box: the retransmit count (offset 4) is read as hex.
+            app.Check("ishexretransCnt", true);
+            app.SetText("txtretransCnt", "0A");
+            app.Click("btSetParas");
+            expected = expected.Substring(0, 4 * 2) + "0A" + expected.Substring(5 * 2);
+            App.Until(() => app.Device.Get("LORA1PARA") == expected, 8000, "count written");
         }
 
         [Fact]
