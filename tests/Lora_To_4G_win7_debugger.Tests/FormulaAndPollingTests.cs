@@ -64,16 +64,13 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.SetText("txtLen1Lora1", "3");
             app.SetText("txtLen2Lora1", "5");
             MethodInfo get = typeof(MainForm).GetMethod("FmtParaCmdsGet", BindingFlags.NonPublic | BindingFlags.Instance);
-            string lines = app.Ui(() => (string)get.Invoke(app.Form, new object[] { "LORA1DJSONFMT", "LORA1FORMULA", "LORA1DJSONOPT",
+            Func<string> lines = () => app.Ui(() => (string)get.Invoke(app.Form, new object[] { "LORA1DJSONFMT", "LORA1FORMULA", "LORA1DJSONOPT",
                 app.Get<TextBox>("txtLora1DtJsonFmt"), app.Get<GroupBox>("groupBox1"), "txtLora1Formula",
                 app.Get<CheckBox>("cklorafmtuarten"), app.Get<CheckBox>("cklorafmtneten") }));
-            Assert.Contains("AT+LORA1DJSONOPT=TRIG_MB03,3,5,", lines);
+            Assert.Contains("AT+LORA1DJSONOPT=TRIG_MB03,3,5,", lines());
 
             app.Ui(() => app.Get<ComboBox>("cbtrigger1").SelectedIndex = -1);
-            lines = app.Ui(() => (string)get.Invoke(app.Form, new object[] { "LORA1DJSONFMT", "LORA1FORMULA", "LORA1DJSONOPT",
-                app.Get<TextBox>("txtLora1DtJsonFmt"), app.Get<GroupBox>("groupBox1"), "txtLora1Formula",
-                app.Get<CheckBox>("cklorafmtuarten"), app.Get<CheckBox>("cklorafmtneten") }));
-            Assert.Contains("AT+LORA1DJSONOPT=,3,5,", lines);
+            Assert.Contains("AT+LORA1DJSONOPT=,3,5,", lines());
         }
 
         [Fact]
@@ -103,11 +100,18 @@ namespace Lora_To_4G_win7_debugger.Tests
             return grid;
         }
 
-        /// <summary>A click on a cell of the grid, as the user clicks 写入 or 删除 in a row.</summary>
-        private void CellClick(DataGridView grid, int column, int row)
+        /// <summary>
+        /// A click on a cell of the grid, as the user clicks 写入 or 删除 in a row; with several rows,
+        /// one click each, one after the other before any reply comes back.
+        /// </summary>
+        private void CellClick(DataGridView grid, int column, params int[] rows)
         {
             MethodInfo click = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            grid.BeginInvoke(new Action(() => click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) })));
+            grid.BeginInvoke(new Action(() =>
+            {
+                foreach (int row in rows)
+                    click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+            }));
         }
 
         [Fact]
@@ -142,12 +146,7 @@ namespace Lora_To_4G_win7_debugger.Tests
             App.Until(() => app.Device.Get("UARTTMDT").Contains("7,AA"), 5000, "entry 7 written");
             CellClick(grid, 2, row + 1);
             App.Until(() => app.Device.Get("UARTTMDT").Contains("8,BB"), 5000, "entry 8 written");
-            MethodInfo click = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            app.Ui(() =>
-            {
-                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, row) });
-                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, row + 1) });
-            });
+            CellClick(grid, 3, row, row + 1);
             App.Until(() => !app.Device.Get("UARTTMDT").Contains("7,AA") && !app.Device.Get("UARTTMDT").Contains("8,BB"), 5000, "both entries deleted");
             App.Until(() => app.Ui(() => grid.Rows.Count) == rows, 3000, "both rows removed");
             app.NoMessage();
@@ -190,16 +189,11 @@ namespace Lora_To_4G_win7_debugger.Tests
             Assert.Equal("DISABLE,900,7000", app.Device.Get("UARTTMSENDOPT"));
             Assert.Equal("7000", app.Text("txtSendTimeUart"));
 
-            app.RunMode();
-            try
+            app.WithoutAnswers(() =>
             {
                 app.Click("btSaveTimSdUart");
                 Assert.Equal("UARTTMSENDOPT 设置失败！\r\n", app.Message());
-            }
-            finally
-            {
-                app.ConfigMode();
-            }
+            });
         }
     }
 }

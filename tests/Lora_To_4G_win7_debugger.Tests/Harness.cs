@@ -254,6 +254,20 @@ namespace Lora_To_4G_win7_debugger.Tests
             Thread.Sleep(500);
         }
 
+        /// <summary>Runs a with the device answering no AT line, and puts it back in configuration mode.</summary>
+        public static void WithoutAnswers(this App app, Action a)
+        {
+            app.RunMode();
+            try
+            {
+                a();
+            }
+            finally
+            {
+                app.ConfigMode();
+            }
+        }
+
         /// <summary>进入配置模式 with the stored flag 3C2D3E, as 自定义进入配置模式标志 stores it.</summary>
         public static void ConfigMode(this App app)
         {

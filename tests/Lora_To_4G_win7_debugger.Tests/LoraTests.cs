@@ -95,16 +95,11 @@ namespace Lora_To_4G_win7_debugger.Tests
         public void ReadWithoutAnAnswerSaysTheLoadFailed()
         {
             OpenLoraTab();
-            app.RunMode();
-            try
+            app.WithoutAnswers(() =>
             {
                 app.Click("btSearchParas");
                 Assert.Equal("lora参数加载失败！", app.Message());
-            }
-            finally
-            {
-                app.ConfigMode();
-            }
+            });
         }
 
         [Fact]

@@ -93,19 +93,14 @@ namespace Lora_To_4G_win7_debugger.Tests
             app.Tab("串口参数");
             app.Check("UART_SeletAll", false);
             app.Check("UART_SeletAll", true);
-            app.RunMode();
-            try
+            app.WithoutAnswers(() =>
             {
                 app.Click("btSearchParas");
                 string said = app.Message(DialogResult.OK, 15000);
                 Assert.StartsWith("以下参数查询失败：", said);
                 Assert.Contains("UART（查询设置串口参数）", said);
                 Assert.Contains("UARTSEP（查询设置串口输入分隔符）", said);
-            }
-            finally
-            {
-                app.ConfigMode();
-            }
+            });
         }
 
         [Fact]

@@ -207,16 +207,11 @@ namespace Lora_To_4G_win7_debugger.Tests
             {
                 MainForm.deviceVersion = keep;
             }
-            app.RunMode();
-            try
+            app.WithoutAnswers(() =>
             {
                 app.Click("btGuide");
                 Assert.Equal("设备无响应！", app.Message());
-            }
-            finally
-            {
-                app.ConfigMode();
-            }
+            });
 
             // A step whose query the device refuses shows no fields.
             string dir = app.Device.Get("UTDATDIREN");
