@@ -363,7 +363,7 @@ namespace Lora_To_4G_win7_debugger
                 // exception escapes the refresh, Invoke rethrows it here and the loop is not
                 // reached.
                 this.freshOver = false;
-                base.Invoke(new Action(() => { this.loraParaRefresh(); }));
+                this.Invoke(new Action(() => { this.loraParaRefresh(); }));
                 while (!this.freshOver)
                 {
                     Thread.Sleep(1);
@@ -372,24 +372,25 @@ namespace Lora_To_4G_win7_debugger
             }
             set
             {
-                h h = new h();
-                h.value = value;
-                h.ct = this;
-                this.plora = h.value;
+                loraParaView view = new loraParaView();
+                view.value = value;
+                view.form = this;
+                this.plora = view.value;
                 // Invoke needs a window handle, so a caller on another thread polls every 10 ms
-                // until the form has one. plora is assigned before the wait and before h.cu runs.
-                while (!base.IsHandleCreated)
+                // until the form has one. plora is assigned before the wait and before view.show
+                // runs.
+                while (!this.IsHandleCreated)
                 {
                     Thread.Sleep(10);
                 }
-                base.Invoke(new Action(h.cu));
+                this.Invoke(new Action(view.show));
             }
         }
 
         private void loraParaRefresh()
         {
-            ushort num3;
-            ushort num = 0;
+            ushort airWord;
+            ushort value = 0;
 
             plora.aes = strHandle.HexStringToBytes(txtAes.Text,false);
             // Speed and power are written into airOpt[1] before the channel word is built, so they
@@ -405,15 +406,15 @@ namespace Lora_To_4G_win7_debugger
                 // low. Mask 0xc01f keeps bits 14–15 and the speed and power bits 0–4, and the
                 // channel goes into bits 5 and up. With speed 3, power 1 and channel 23: low bits
                 // 0x0B, 23<<5 = 0x2E0, word 0x02EB, so airOpt[0]=0x02 and airOpt[1]=0xEB.
-                num3 = (ushort)((plora.airOpt[0] << 8) | plora.airOpt[1]);
-                num3 &= 0xc01f;
+                airWord = (ushort)((plora.airOpt[0] << 8) | plora.airOpt[1]);
+                airWord &= 0xc01f;
                 // The cast to byte limits the channel to 0–255, so it reaches bit 12 at most, and
                 // larger entries wrap (300 becomes 44). If parsing fails, airOpt keeps the new
                 // speed and power but the old channel.
-                num = (byte)Convert.ToInt32(ishexchannel.Checked ? strHandle.hexStringToDecString(txtchannel.Text) : txtchannel.Text);
-                num3 |= (ushort)(num << 5);
-                plora.airOpt[0] = (byte)(num3 >> 8);
-                plora.airOpt[1] = (byte)(num3 & 0xff);
+                value = (byte)Convert.ToInt32(ishexchannel.Checked ? strHandle.hexStringToDecString(txtchannel.Text) : txtchannel.Text);
+                airWord |= (ushort)(value << 5);
+                plora.airOpt[0] = (byte)(airWord >> 8);
+                plora.airOpt[1] = (byte)(airWord & 0xff);
             }
             catch
             {
@@ -425,24 +426,24 @@ namespace Lora_To_4G_win7_debugger
                 // decimal first, and values above 255 wrap through the byte cast (-1 becomes 255).
                 // Empty or unparsable text throws, and the catch leaves that field at its previous
                 // value.
-                num = (byte)Convert.ToInt32(ishexlocgroup.Checked ? strHandle.hexStringToDecString(txtlocgroup.Text) : txtlocgroup.Text);
-                plora.locGroup = (byte)num;
+                value = (byte)Convert.ToInt32(ishexlocgroup.Checked ? strHandle.hexStringToDecString(txtlocgroup.Text) : txtlocgroup.Text);
+                plora.locGroup = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexlocaddr.Checked ? strHandle.hexStringToDecString(txtlocaddr.Text) : txtlocaddr.Text);
-                plora.locAddr = (byte)num;
+                value = (byte)Convert.ToInt32(ishexlocaddr.Checked ? strHandle.hexStringToDecString(txtlocaddr.Text) : txtlocaddr.Text);
+                plora.locAddr = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexlorapacklen.Checked ? strHandle.hexStringToDecString(txtlorapacklen.Text) : txtlorapacklen.Text);
-                plora.paklen = (byte)num;
+                value = (byte)Convert.ToInt32(ishexlorapacklen.Checked ? strHandle.hexStringToDecString(txtlorapacklen.Text) : txtlorapacklen.Text);
+                plora.paklen = (byte)value;
             }
             catch
             {
@@ -471,9 +472,9 @@ namespace Lora_To_4G_win7_debugger
                 {
                     // Decimal input is stored big-endian, so 500 = 0x01F4 gives paktim[0]=0x01 and
                     // paktim[1]=0xF4. Values above 65535 wrap through the ushort cast.
-                    num = (ushort)Convert.ToInt32(txtpakTim.Text);
-                    plora.paktim[0] = (byte)(num >> 8);
-                    plora.paktim[1] = (byte)num;
+                    value = (ushort)Convert.ToInt32(txtpakTim.Text);
+                    plora.paktim[0] = (byte)(value >> 8);
+                    plora.paktim[1] = (byte)value;
                 }
             }
             catch
@@ -481,56 +482,56 @@ namespace Lora_To_4G_win7_debugger
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexsleeptim.Checked ? strHandle.hexStringToDecString(txtsleeptim.Text) : txtsleeptim.Text);
-                plora.lowpowerstage = (byte)num;
+                value = (byte)Convert.ToInt32(ishexsleeptim.Checked ? strHandle.hexStringToDecString(txtsleeptim.Text) : txtsleeptim.Text);
+                plora.lowpowerstage = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexdstgroup.Checked ? strHandle.hexStringToDecString(txtdstgroup.Text) : txtdstgroup.Text);
-                plora.dstGroup = (byte)num;
+                value = (byte)Convert.ToInt32(ishexdstgroup.Checked ? strHandle.hexStringToDecString(txtdstgroup.Text) : txtdstgroup.Text);
+                plora.dstGroup = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexdstAddr.Checked ? strHandle.hexStringToDecString(txtdstAddr.Text) : txtdstAddr.Text);
-                plora.dstAddr = (byte)num;
+                value = (byte)Convert.ToInt32(ishexdstAddr.Checked ? strHandle.hexStringToDecString(txtdstAddr.Text) : txtdstAddr.Text);
+                plora.dstAddr = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexnextGroup.Checked ? strHandle.hexStringToDecString(txtnextGroup.Text) : txtnextGroup.Text);
-                plora.rBGroup = (byte)num;
+                value = (byte)Convert.ToInt32(ishexnextGroup.Checked ? strHandle.hexStringToDecString(txtnextGroup.Text) : txtnextGroup.Text);
+                plora.rBGroup = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexnextAddr.Checked ? strHandle.hexStringToDecString(txtnextAddr.Text) : txtnextAddr.Text);
-                plora.rBAddr = (byte)num;
+                value = (byte)Convert.ToInt32(ishexnextAddr.Checked ? strHandle.hexStringToDecString(txtnextAddr.Text) : txtnextAddr.Text);
+                plora.rBAddr = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexlaskGroup.Checked ? strHandle.hexStringToDecString(txtlaskGroup.Text) : txtlaskGroup.Text);
-                plora.rAGroup = (byte)num;
+                value = (byte)Convert.ToInt32(ishexlaskGroup.Checked ? strHandle.hexStringToDecString(txtlaskGroup.Text) : txtlaskGroup.Text);
+                plora.rAGroup = (byte)value;
             }
             catch
             {
             }
             try
             {
-                num = (byte)Convert.ToInt32(ishexlastAddr.Checked ? strHandle.hexStringToDecString(txtlastAddr.Text) : txtlastAddr.Text);
-                plora.rAAddr = (byte)num;
+                value = (byte)Convert.ToInt32(ishexlastAddr.Checked ? strHandle.hexStringToDecString(txtlastAddr.Text) : txtlastAddr.Text);
+                plora.rAAddr = (byte)value;
             }
             catch
             {
@@ -595,12 +596,12 @@ namespace Lora_To_4G_win7_debugger
             // bytes gives no split bytes.
             plora.spt = strHandle.HexStringToBytes(txtspltdata.Text,false);
             plora.sptlen = (byte)plora.spt.Length;
-            string text = "";
+            string padding = "";
             for (int j = 0; j < (5 - plora.sptlen); j++)
             {
-                text += "00";
+                padding += "00";
             }
-            plora.spt = strHandle.HexStringToBytes(txtspltdata.Text + text,false);
+            plora.spt = strHandle.HexStringToBytes(txtspltdata.Text + padding,false);
 
             try
             {
@@ -634,9 +635,9 @@ namespace Lora_To_4G_win7_debugger
                 }
                 else
                 {
-                    num = (ushort)Convert.ToInt32(txtretransTim.Text);
-                    plora.autoAckTim[0] = (byte)(num >> 8);
-                    plora.autoAckTim[1] = (byte)num;
+                    value = (ushort)Convert.ToInt32(txtretransTim.Text);
+                    plora.autoAckTim[0] = (byte)(value >> 8);
+                    plora.autoAckTim[1] = (byte)value;
                 }
             }
             catch
@@ -675,14 +676,14 @@ namespace Lora_To_4G_win7_debugger
             CheckBox cb = sender as CheckBox;
             // Pairing relies on naming: checkbox "ishexX" controls textbox "txtX", and only panel2
             // is searched. Renaming either control silently breaks the toggle.
-            string btaNameStr= cb.Name.Replace("ishex", "txt");
+            string txtName= cb.Name.Replace("ishex", "txt");
             TextBox tb = null;
             foreach (Control ctl in panel2.Controls)
             {
                 if(ctl is TextBox )
                 {
                     tb = ctl as TextBox;
-                    if(tb.Name== btaNameStr)
+                    if(tb.Name== txtName)
                     {
                         // The text is converted in place, so what is shown always matches the mode
                         // loraParaRefresh uses to parse it.
