@@ -224,9 +224,9 @@ namespace Lora_To_4G_win7_debugger
             	update.UpdateText(txtdJsonFmt,jsonstrings.Substring(0,jsonstrings.IndexOf("\"\r\n")).Replace("value=%", "%"));
             }
 
-            uartTxString(nowATPwd+"AT+" + formunalCmds[idx] + "=?\r\n");
+            uartTxString(nowATPwd+"AT+" + formulaCmds[idx] + "=?\r\n");
             str = uartRxLine(new string[] { "OK", "ERROR" }, 1000);
-            regstr = "+" + formunalCmds[idx] + ":";
+            regstr = "+" + formulaCmds[idx] + ":";
             pos = str.IndexOf(regstr);
             if (0 > pos)
             {
@@ -402,7 +402,7 @@ namespace Lora_To_4G_win7_debugger
                         while (false== set_f);
                         // Formula i is sent as index i - 1, matching the 0-based numbering that
                         // the query parses back into box i.
-                        uartTxString(nowATPwd+"AT+" + formunalCmds[idx] + "=" + (i - 1) + ",\"" + text + "\"\r\n");
+                        uartTxString(nowATPwd+"AT+" + formulaCmds[idx] + "=" + (i - 1) + ",\"" + text + "\"\r\n");
                         str2 = uartRxLine(new string[] { "OK", "ERROR" }, 1000);
                         if(str2.IndexOf("OK")>=0)
                         {

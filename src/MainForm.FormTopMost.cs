@@ -6,9 +6,9 @@ namespace Lora_To_4G_win7_debugger
 	{
 		public EventHandler FormTopMost_Click
 		{
-			get { return bc; }
+			get { return formTopMostClick; }
 			// Replaces the stored handler instead of adding to it; null is stored too.
-			set { bc = value; }
+			set { formTopMostClick = value; }
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace Lora_To_4G_win7_debugger
         /// <summary>
         /// Parallel to dJsonCmds. The same index selects the same channel in all three arrays.
         /// </summary>
-        string[] formunalCmds = { "UARTFORMULA", "LORA1FORMULA", "LORA2FORMULA" };
+        string[] formulaCmds = { "UARTFORMULA", "LORA1FORMULA", "LORA2FORMULA" };
         string[] optCmds = { "UARTDJSONOPT", "LORA1DJSONOPT", "LORA2DJSONOPT" };
 
         Form imagefm = new Form();      //图片同步处理模块
@@ -473,9 +473,9 @@ namespace Lora_To_4G_win7_debugger
             if (atcmd.IndexOf("AT+UARTDJSONFMT=\"") >= 0)   //串口公式区域处理
             {
                 str_temp = atcmd.Substring(atcmd.IndexOf("AT+UARTDJSONFMT=\"") + "AT+UARTDJSONFMT=\"".Length);
-                string xxx = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
+                string field = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
                 // The device form carries "value=%", and the text box shows it shortened to "%".
-                txtUartDtJsonFmt.Text = xxx.Replace("value=%", "%");
+                txtUartDtJsonFmt.Text = field.Replace("value=%", "%");
             }
 
             // Formula slot i goes to the text box numbered i+1, so "AT+UARTFORMULA=0,\"" fills
@@ -488,14 +488,14 @@ namespace Lora_To_4G_win7_debugger
                 {
                     bool breakf = false;
                     str_temp = atcmd.Substring(atcmd.IndexOf(str_tmp) + str_tmp.Length);
-                    string xxx = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
+                    string field = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
                     string strt_txtbox = "txtUartFormula" + (i + 1);
 
                     foreach (Control ctl in this.groupBox3.Controls)
                     {
                         if (ctl.Name == strt_txtbox)
                         {
-                            ctl.Text = xxx;
+                            ctl.Text = field;
                             breakf = true;
                             break;
                         }
@@ -511,38 +511,38 @@ namespace Lora_To_4G_win7_debugger
             {
                 str_temp = atcmd.Substring(atcmd.IndexOf("AT+UARTDJSONOPT=") + "AT+UARTDJSONOPT=".Length);
 
-                string xxx = str_temp.Substring(0, str_temp.IndexOf(","));
+                string field = str_temp.Substring(0, str_temp.IndexOf(","));
 
                 for (int i = 0; i < 3; i++)
                 {
-                    if (triger_p[i] == xxx)
+                    if (triger_p[i] == field)
                     {
                         this.cbtriggeru.SelectedIndex = i;
                     }
                 }
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.txtLen1Uart.Text = xxx;
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.txtLen1Uart.Text = field;
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.txtLen2Uart.Text = xxx;
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.txtLen2Uart.Text = field;
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.ckuartfmtloraen.Checked = (xxx == "ENABLE" ? true : false);
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.ckuartfmtloraen.Checked = (field == "ENABLE" ? true : false);
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf("\r\n"));
-                this.ckuartfmtneten.Checked = (xxx == "ENABLE" ? true : false);
+                field = str_temp.Substring(0, str_temp.IndexOf("\r\n"));
+                this.ckuartfmtneten.Checked = (field == "ENABLE" ? true : false);
             }
 
             if (atcmd.IndexOf("AT+LORA1DJSONFMT=\"") >= 0)   //lora1公式区域处理
             {
                 str_temp = atcmd.Substring(atcmd.IndexOf("AT+LORA1DJSONFMT=\"") + "AT+LORA1DJSONFMT=\"".Length);
-                string xxx = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
-                this.txtLora1DtJsonFmt.Text = xxx.Replace("value=%", "%");
+                string field = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
+                this.txtLora1DtJsonFmt.Text = field.Replace("value=%", "%");
             }
 
             for (int i = 0; i < 10; i++)
@@ -552,14 +552,14 @@ namespace Lora_To_4G_win7_debugger
                 {
                     bool breakf = false;
                     str_temp = atcmd.Substring(atcmd.IndexOf(str_tmp) + str_tmp.Length);
-                    string xxx = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
+                    string field = str_temp.Substring(0, str_temp.IndexOf("\"\r\n"));
                     string strt_txtbox = "txtLora1Formula" + (i + 1);
 
                     foreach (Control ctl in this.groupBox1.Controls)
                     {
                         if (ctl.Name == strt_txtbox)
                         {
-                            ctl.Text = xxx;
+                            ctl.Text = field;
                             breakf = true;
                             break;
                         }
@@ -578,31 +578,31 @@ namespace Lora_To_4G_win7_debugger
                 // only the exact text "ENABLE" ticks the box.
                 str_temp = atcmd.Substring(atcmd.IndexOf("AT+LORA1DJSONOPT=") + "AT+LORA1DJSONOPT=".Length);
 
-                string xxx = str_temp.Substring(0, str_temp.IndexOf(","));
+                string field = str_temp.Substring(0, str_temp.IndexOf(","));
 
                 for (int i = 0; i < 3; i++)
                 {
-                    if (triger_p[i] == xxx)
+                    if (triger_p[i] == field)
                     {
                         this.cbtrigger1.SelectedIndex = i;
                     }
                 }
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.txtLen1Lora1.Text = xxx;
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.txtLen1Lora1.Text = field;
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.txtLen2Lora1.Text = xxx;
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.txtLen2Lora1.Text = field;
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf(","));
-                this.cklorafmtuarten.Checked = (xxx == "ENABLE" ? true : false);
+                field = str_temp.Substring(0, str_temp.IndexOf(","));
+                this.cklorafmtuarten.Checked = (field == "ENABLE" ? true : false);
 
                 str_temp = str_temp.Substring(str_temp.IndexOf(",") + 1);
-                xxx = str_temp.Substring(0, str_temp.IndexOf("\r\n"));
-                this.cklorafmtneten.Checked = (xxx == "ENABLE" ? true : false);
+                field = str_temp.Substring(0, str_temp.IndexOf("\r\n"));
+                this.cklorafmtneten.Checked = (field == "ENABLE" ? true : false);
             }
         }
 

@@ -341,7 +341,7 @@ namespace Lora_To_4G_win7_debugger
         private ToolStripMenuItem FileComperToolStripMenuItem;
         private Button button5;
         private AT_Cmd.at_cmd_info[] at_info;
-        private EventHandler bc;
+        private EventHandler formTopMostClick;
 
         private bool lora_ParamsisEmpty(loraA39C_T400A30S1a.lora_Params _plora)
         {
