@@ -328,7 +328,7 @@ namespace Lora_To_4G_win7_debugger
                         // marks that text has been copied out. Full-width comma and percent signs
                         // are turned into ASCII ones before sending.
                         con1.Invoke(new exe_cb(delegate() {
-                                            text= (con1 as TextBox).Text.Replace("，", ",").Replace("％", "%");
+                                            text= con1.Text.Replace("，", ",").Replace("％", "%");
                                             set_f = true;
                                          }
                                         )
@@ -394,7 +394,7 @@ namespace Lora_To_4G_win7_debugger
                         // The value is read on the UI thread, and set_f signals that it has been
                         // copied before it is sent.
                         con1.Invoke(new exe_cb(delegate() {
-                                            text = (con1 as TextBox).Text.Replace("，", ",").Replace("％", "%");
+                                            text = con1.Text.Replace("，", ",").Replace("％", "%");
                                             set_f = true;
                                         }
                                       )

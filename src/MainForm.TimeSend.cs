@@ -61,18 +61,18 @@ namespace Lora_To_4G_win7_debugger
             {
                 if (c is CheckBox)
                 {
-                    if ((c as CheckBox).Name.IndexOf("chbopen") == 0)
+                    if (c.Name.IndexOf("chbopen") == 0)
                     {
                         chbopenTimSdOpt = (CheckBox)c;
                     }
                 }
                 if (c is TextBox)
                 {
-                    if ((c as TextBox).Name.IndexOf("txtSendTime") == 0)
+                    if (c.Name.IndexOf("txtSendTime") == 0)
                     {
                         txtSendTim = (TextBox)c;
                     }
-                    if ((c as TextBox).Name.IndexOf("txtrsptim") == 0)
+                    if (c.Name.IndexOf("txtrsptim") == 0)
                     {
                         txtrspTim = (TextBox)c;
                     }
@@ -186,8 +186,8 @@ namespace Lora_To_4G_win7_debugger
                         {
                             whoSend.Rows.Add();
                         }
-                        whoSend.Rows[i].Cells[0].Value = (object)list[i].idx;
-                        whoSend.Rows[i].Cells[1].Value = (object)list[i].dataHex;
+                        whoSend.Rows[i].Cells[0].Value = list[i].idx;
+                        whoSend.Rows[i].Cells[1].Value = list[i].dataHex;
                     }
                     while (whoSend.Rows.Count > list.Count + 1)
                     {
@@ -229,7 +229,7 @@ namespace Lora_To_4G_win7_debugger
             {
                 if (c is CheckBox)
                 {
-                    if ((c as CheckBox).Name.IndexOf("chbopen") == 0)
+                    if (c.Name.IndexOf("chbopen") == 0)
                     {
                         chbopenTimSdOpt = (CheckBox)c;
                     }
@@ -238,11 +238,11 @@ namespace Lora_To_4G_win7_debugger
                 {
                     // Unlike the load path, this matches any name containing "txtSendTime", not
                     // only names starting with it.
-                    if ((c as TextBox).Name.IndexOf("txtSendTime") >= 0)
+                    if (c.Name.IndexOf("txtSendTime") >= 0)
                     {
                         txtSendTim = (TextBox)c;
                     }
-                    if ((c as TextBox).Name.IndexOf("txtrsptim") == 0)
+                    if (c.Name.IndexOf("txtrsptim") == 0)
                     {
                         txtrspTim = (TextBox)c;
                     }
@@ -523,7 +523,6 @@ namespace Lora_To_4G_win7_debugger
         }
         private void bootTxBytes(byte[] tBytes, int cnt)
         {
-            string str = Encoding.Default.GetString(tBytes);
             uart.TxBytes(tBytes, 0, cnt);
         }
         private void bootTxString(string tStr)

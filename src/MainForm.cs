@@ -347,7 +347,17 @@ namespace Lora_To_4G_win7_debugger
         {
             // True only when every field tested here is zero. The test does not look at wkOpt,
             // wkMode[1] or the second bytes of paktim and autoAckTim.
-            if (((((((((((((((_plora.aes[0] == 0) && (_plora.autoAck == 0)) && ((_plora.autoAckTim[0] == 0) && (_plora.aes[1] == 0))) && ((_plora.aes[1] == 0) && (_plora.datawind == 0))) && (((_plora.dstAddr == 0) && (_plora.dstGroup == 0)) && (_plora.aes[2] == 0))) && (((_plora.host_slave == 0) && (_plora.locAddr == 0)) && (_plora.locGroup == 0))) && ((_plora.aes[3] == 0) && (_plora.lowpowerstage == 0))) && (((_plora.paklen == 0) && (_plora.paktim[0] == 0)) && (_plora.aes[4] == 0))) && (((_plora.paktim[0] == 0) && (_plora.rAAddr == 0)) && (_plora.rAGroup == 0))) && ((_plora.aes[5] == 0) && (_plora.rBAddr == 0))) && (((_plora.rBGroup == 0) && (_plora.spt[0] == 0)) && (_plora.aes[6] == 0))) && ((((_plora.spt[1] == 0) && (_plora.spt[2] == 0)) && (_plora.spt[3] == 0)) && (_plora.spt[4] == 0))) && (((_plora.aes[7] == 0) && (_plora.sptlen == 0)) && (_plora.wkMode[0] == 0))) && ((_plora.aes[8] == 0) && (_plora.airOpt[0] == 0))) && (_plora.airOpt[1] == 0))
+            if (_plora.aes[0] == 0 && _plora.autoAck == 0 && _plora.autoAckTim[0] == 0 &&
+                _plora.aes[1] == 0 && _plora.datawind == 0 && _plora.dstAddr == 0 &&
+                _plora.dstGroup == 0 && _plora.aes[2] == 0 && _plora.host_slave == 0 &&
+                _plora.locAddr == 0 && _plora.locGroup == 0 && _plora.aes[3] == 0 &&
+                _plora.lowpowerstage == 0 && _plora.paklen == 0 && _plora.paktim[0] == 0 &&
+                _plora.aes[4] == 0 && _plora.rAAddr == 0 && _plora.rAGroup == 0 &&
+                _plora.aes[5] == 0 && _plora.rBAddr == 0 && _plora.rBGroup == 0 &&
+                _plora.spt[0] == 0 && _plora.aes[6] == 0 && _plora.spt[1] == 0 &&
+                _plora.spt[2] == 0 && _plora.spt[3] == 0 && _plora.spt[4] == 0 &&
+                _plora.aes[7] == 0 && _plora.sptlen == 0 && _plora.wkMode[0] == 0 &&
+                _plora.aes[8] == 0 && _plora.airOpt[0] == 0 && _plora.airOpt[1] == 0)
             {
                 return true;
             }
@@ -652,11 +662,11 @@ namespace Lora_To_4G_win7_debugger
             Thread thread = new Thread(new ThreadStart(() => 
             {
                 // Runs on a worker thread because each uartRxLine blocks for up to a second. The
-                // reply to entering command mode is read only to consume it, and 0xc8 ms (200 ms)
+                // reply to entering command mode is read only to consume it, and 200 ms
                 // passes before the three-byte command is sent.
                 this.uartTxString("AT+LORACMD=IN\r\n");
                 string retStr = this.uartRxLine(new string[] { "OK", "ERROR" }, 1000);
-                Thread.Sleep(0xc8);
+                Thread.Sleep(200);
                 this.uartTxBytes(new byte[] { 0x80, 0x23, 1 }, 3);
                 retStr = this.uartRxLine(new string[] { "OK" }, 1000);
                 // Command mode is left whether or not the device replied. The check uses the reply

@@ -416,7 +416,7 @@ namespace Lora_To_4G_win7_debugger
             int ymax = 1;
             Label labelInfo = new Label();
             labelInfo.Location = new Point(40, 40);
-            labelInfo.Parent = this as Control;
+            labelInfo.Parent = this;
 
             labelInfo.MaximumSize = new Size(this.Width - 80, 100);
             labelInfo.MinimumSize = new Size(this.Width - 80, 50);
@@ -535,7 +535,7 @@ namespace Lora_To_4G_win7_debugger
                 // higher.
                 this.ptitle[i] = new Label();
                 this.ptitle[i].Location = new Point(60, winheigth);
-                this.ptitle[i].Parent = this as Control;
+                this.ptitle[i].Parent = this;
                 this.ptitle[i].AutoSize = true;
                 this.ptitle[i].MaximumSize = new Size((this.Width - 80) / 2 - 40 , 100);
                 this.ptitle[i].MinimumSize = new Size((this.Width - 80) / 2 - 40 , 10);
@@ -548,7 +548,7 @@ namespace Lora_To_4G_win7_debugger
                 {
                     JsonArrayCollection keval = (JsonArrayCollection)o["keval"];
                     this.pitems[i] = new ComboBox();
-                    this.pitems[i].Parent = this as Control;
+                    this.pitems[i].Parent = this;
                     this.pitems[i].DropDownStyle = ComboBoxStyle.DropDownList;
                     this.pitems[i].FlatStyle = FlatStyle.Popup;
                     this.pitems[i].Location = new Point(ptitle[i].Right + 10, ptitle[i].Top - 2);
@@ -573,7 +573,7 @@ namespace Lora_To_4G_win7_debugger
                 if (o["type"].GetValue().ToString() == "val")
                 {
                     this.pvalue[i] = new TextBox();
-                    this.pvalue[i].Parent = this as Control;
+                    this.pvalue[i].Parent = this;
                     this.pvalue[i].Location = new Point(ptitle[i].Right + 10, ptitle[i].Top - 2);
                     this.pvalue[i].Width = wingth - this.ptitle[i].Right - 50;
                     winheigth = this.pvalue[i].Bottom > this.ptitle[i].Bottom ? pvalue[i].Bottom : ptitle[i].Bottom;
@@ -583,7 +583,7 @@ namespace Lora_To_4G_win7_debugger
                 if (o["type"].GetValue().ToString() == "str")
                 {
                     this.pvalue[i] = new TextBox();
-                    this.pvalue[i].Parent = this as Control;
+                    this.pvalue[i].Parent = this;
                     this.pvalue[i].Location = new Point(ptitle[i].Right + 10, ptitle[i].Top - 2);
                     this.pvalue[i].Width = wingth - this.ptitle[i].Right - 50;
                     this.pvalue[i].Height = 60;
@@ -595,7 +595,7 @@ namespace Lora_To_4G_win7_debugger
                 if (o["type"].GetValue().ToString() == "str1")
                 {
                     this.pvalue[i] = new TextBox();
-                    this.pvalue[i].Parent = this as Control;
+                    this.pvalue[i].Parent = this;
                     this.pvalue[i].Location = new Point(ptitle[i].Right + 10, ptitle[i].Top - 2);
                     this.pvalue[i].Multiline = true;
                     this.pvalue[i].ScrollBars = ScrollBars.Vertical;
@@ -608,7 +608,7 @@ namespace Lora_To_4G_win7_debugger
                if (o["type"].GetValue().ToString() == "hex")
                 {
                     this.pvalue[i] = new TextBox();
-                    this.pvalue[i].Parent = this as Control;
+                    this.pvalue[i].Parent = this;
                     this.pvalue[i].Location = new Point(ptitle[i].Right + 10, ptitle[i].Top - 2);
                     this.pvalue[i].Width = wingth - this.ptitle[i].Right - 50;
                     winheigth = this.pvalue[i].Bottom > this.ptitle[i].Bottom ? pvalue[i].Bottom : ptitle[i].Bottom;
@@ -625,7 +625,7 @@ namespace Lora_To_4G_win7_debugger
             {
                 //底部按钮
                 Button cancal = new Button();
-                cancal.Parent = this as Control;
+                cancal.Parent = this;
                 cancal.Location = new Point(backbutlefh, winheigth + 20);
                 // The first member of each button object gives the caption (its name) and the Tag
                 // (its value). The Tag names the next step when no callback decides it.
