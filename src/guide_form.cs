@@ -403,7 +403,6 @@ namespace Lora_To_4G_win7_debugger
         private void guide_form_Load(object sender, EventArgs e)
         {
             int winheigth = 0;
-            int top = 0;
             int wingth = 0;
 
             // Pushed on every load, so the title stack always ends with the step now shown; the
@@ -619,23 +618,23 @@ namespace Lora_To_4G_win7_debugger
 
             }
             // Buttons go left to right, 10 pixels apart, below the last field row.
-            int backbutlefh = 40;
+            int buttonLeft = 40;
             JsonArrayCollection buttons = (JsonArrayCollection)info["info"]["buttons"].jobj;
             for (int i = 0; i < buttons.Count; i++)
             {
                 //底部按钮
-                Button cancal = new Button();
-                cancal.Parent = this;
-                cancal.Location = new Point(backbutlefh, winheigth + 20);
+                Button button = new Button();
+                button.Parent = this;
+                button.Location = new Point(buttonLeft, winheigth + 20);
                 // The first member of each button object gives the caption (its name) and the Tag
                 // (its value). The Tag names the next step when no callback decides it.
-                cancal.Text = ((JsonObjectCollection)buttons[i])[0].Name;
-                cancal.Tag = ((JsonObjectCollection)buttons[i])[0].GetValue();
-                cancal.AutoSize = true;
+                button.Text = ((JsonObjectCollection)buttons[i])[0].Name;
+                button.Tag = ((JsonObjectCollection)buttons[i])[0].GetValue();
+                button.AutoSize = true;
 
-                backbutlefh += 10 + cancal.Width;
-                cancal.Click += resultButtons_click;
-                ymax = cancal.Bottom;
+                buttonLeft += 10 + button.Width;
+                button.Click += resultButtons_click;
+                ymax = button.Bottom;
             }
 
             // ymax is the bottom of the last button, or of the last title when there are no
