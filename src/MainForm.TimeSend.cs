@@ -471,10 +471,10 @@ namespace Lora_To_4G_win7_debugger
                 Thread th = new Thread(new ThreadStart(delegate()
                 {
                     //删，除掉
-                    bool sucstr = TimSend_DeleteOne(e.RowIndex,
+                    bool deleted = TimSend_DeleteOne(e.RowIndex,
                         puserdata.dataCmd,
                          whoSend[0, e.RowIndex].Value.ToString());
-                    if (sucstr)
+                    if (deleted)
                         whoSend.Invoke(new MethodInvoker(delegate()
                         {
                             // The row is the one clicked, wherever earlier deletes have moved
