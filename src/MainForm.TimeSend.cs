@@ -473,7 +473,7 @@ namespace Lora_To_4G_win7_debugger
                     //删，除掉
                     bool deleted = TimSend_DeleteOne(e.RowIndex,
                         puserdata.dataCmd,
-                         whoSend[0, e.RowIndex].Value.ToString());
+                         row.Cells[0].Value.ToString());
                     if (deleted)
                         whoSend.Invoke(new MethodInvoker(delegate()
                         {
